@@ -33,8 +33,7 @@ namespace FenvaNia
             tGridField[4].sCaption = "Update Time";
             for (int i = 0; i <= tGridField.Length - 1; i++)
             {
-                string sCaption = DalsadexClass.DalsadexCommon.SetLanguage(tGridField[i].sCaption, 1);
-                tGridField[i].sCaption = sCaption;
+                tGridField[i].sCaption = DalsadexClass.DalsadexCommon.SetLanguage(tGridField[i].sCaption, 1);
             }
         }
         public static string History_SQL(string sID)
